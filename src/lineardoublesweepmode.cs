@@ -1,0 +1,28 @@
+using System.Xml.Serialization;
+using Agilent.B1500.DataModels;
+
+
+namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
+{
+	[XmlRoot("LinearDoubleSweepMode", Namespace="Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics")]
+	public class LinearDoubleSweepMode : LinearSweepMode
+	{
+		[XmlIgnore] public override IDescriptor Locus {get{return DoubleLocus;}}
+
+		#region Operation
+		/// <summary>
+		/// A double sweep yields twice the samples of a single sweep.
+		/// </summary>
+		public override int SampleCountCoeff {get{return 2;}}
+		#endregion
+
+		#region SweepMode
+
+		/// <summary>
+		/// Code 3, which SweepMode.Decode maps back to this mode.
+		/// </summary>
+		protected override int Value {get{return 3;}}
+
+		#endregion
+	}
+}
