@@ -114,7 +114,9 @@ namespace Agilent.B1500.DataModels
 		private static double Round(double value, double resolution)
 		{
 			decimal step = (decimal)resolution;
-			return (double)(Math.Round((decimal)value / step, MidpointRounding.AwayFromZero) * step);
+			decimal steps = Math.Round((decimal)value / step, MidpointRounding.AwayFromZero);
+			// A negative value that rounds to zero would otherwise be written as "-0".
+			return steps == 0 ? 0 : (double)(steps * step);
 		}
 		#endregion
 

@@ -186,7 +186,12 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics {
             }
         }
 
+        /// <summary>
+        /// Writes the flag, type, range, value and status fields to the console on one line.
+        /// </summary>
         public void Dump() {
+            System.Console.WriteLine("Flag: {0}, Type: {1}, Range: {2}, Value: {3}, Status: {4}",
+                                     FlagBit, TypeBits, RangeBits, ValueBits, StatusBits);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
     {
         public override string Name
         {
-            get { return "10pA LIMITED AUTO"; }
+            get { return "10pA LTD"; }
         }
         [XmlIgnore]
         public override IDescriptor Boundary

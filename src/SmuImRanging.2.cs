@@ -59,7 +59,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics {
 				if (limit.AbsMaxValue <= smuImFixedRanging.AbsBoundaryValue && rangings.IndexOf(smuImFixedRanging) > 0) {
 					// A ranging already at or above the candidate boundary is kept; only a smaller
 					// one is widened.
-					if (!(ranging.AbsBoundaryValue < smuImFixedRanging.AbsBoundaryValue)) {
+					if (ranging.AbsBoundaryValue < smuImFixedRanging.AbsBoundaryValue) {
 						return smuImFixedRanging;
 					}
 					return ranging;
