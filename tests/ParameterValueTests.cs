@@ -80,7 +80,7 @@ namespace ParameterAnalyzer.Tests
 
 			Channel[] channels = new Channel[] { Channel.Ch21, Channel.Null, Channel.Ch2 };
 			Array.Sort(channels);
-			Assert.Equal(new Channel[] { Channel.Null, Channel.Ch2, Channel.Ch21 }, channels);
+			Assert.Equal(new int[] { -1, 2, 21 }, Array.ConvertAll(channels, c => c.Code));
 			Assert.Equal(1, Channel.Ch1.CompareTo(null));
 			Assert.Throws<ArgumentException>(() => Channel.Ch1.CompareTo("1"));
 		}
