@@ -62,7 +62,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
         }
         /// <summary>
         /// Scans the boundaries from smallest to largest. It stops at the first r whose boundary is
-        /// at least limit.AbsMaxValue and whose index in rangings is above 0, then returns the
+        /// at least limit.AbsMaxValue and that rangings holds, then returns the
         /// lower of ranging and r. If nothing qualifies, ranging comes back unchanged.
         /// </summary>
         public static SmuImLimitedAutoRanging Clip(SmuImLimitedAutoRanging ranging, SmuIsRange limit, SmuImRangingSet rangings)
@@ -71,9 +71,8 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
             {
                 SmuImLimitedAutoRanging r = Set[i] as SmuImLimitedAutoRanging;
                 // The scan runs in Set order, so the smallest qualifying boundary wins. For
-                // example, a limit of 5e-9 picks 10nA if that entry's index in rangings is above
-                // 0.
-                if (limit.AbsMaxValue <= r.AbsBoundaryValue && rangings.IndexOf(r) > 0)
+                // example, a limit of 5e-9 picks 10nA if rangings holds that entry.
+                if (limit.AbsMaxValue <= r.AbsBoundaryValue && rangings.IndexOf(r) >= 0)
                 {
 
                     if (ranging.AbsBoundaryValue < r.AbsBoundaryValue)

@@ -46,17 +46,17 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics {
 
 		/// <summary>
 		/// Raises the requested ranging to the smallest fixed ranging in Set whose boundary covers
-		/// the limit's AbsMaxValue, but only if that ranging is also in the supplied rangings at an
-		/// index above zero. Example: limit Is1mA (1E-3) with ranging 10uA FXD gives 1mA FXD; with
-		/// ranging 10mA FXD the ranging is returned unchanged.
+		/// the limit's AbsMaxValue, but only if that ranging is also in the supplied rangings.
+		/// Example: limit Is1mA (1E-3) with ranging 10uA FXD gives 1mA FXD; with ranging 10mA FXD
+		/// the ranging is returned unchanged.
 		/// </summary>
 		public static SmuImFixedRanging Clip(SmuImFixedRanging ranging, Models.ValraNix.Intrinsics.SmuIsRange limit, SmuImRangingSet rangings) {
 			for (int i = 0; i < Set.Count; i++) {
 				SmuImFixedRanging smuImFixedRanging = Set[i] as SmuImFixedRanging;
 				// Set is ordered by ascending boundary, so the first match is the smallest range
-				// able to hold the limit. A candidate at index 0 of rangings, or absent from it
-				// (IndexOf returns -1), is passed over.
-				if (limit.AbsMaxValue <= smuImFixedRanging.AbsBoundaryValue && rangings.IndexOf(smuImFixedRanging) > 0) {
+				// able to hold the limit. A candidate absent from rangings (IndexOf returns -1) is
+				// passed over.
+				if (limit.AbsMaxValue <= smuImFixedRanging.AbsBoundaryValue && rangings.IndexOf(smuImFixedRanging) >= 0) {
 					// A ranging already at or above the candidate boundary is kept; only a smaller
 					// one is widened.
 					if (ranging.AbsBoundaryValue < smuImFixedRanging.AbsBoundaryValue) {

@@ -53,13 +53,14 @@ namespace ParameterAnalyzer.Tests
 			SmuImRangingSet limited = SmuImLimitedAutoRanging.Set;
 			Assert.Equal("10uA LTD", SmuImLimitedAutoRanging.Clip((SmuImLimitedAutoRanging)SmuImRanging.Im10uALimitedAuto, SmuIsRange.Is1mA, limited).ToString());
 			Assert.Equal("1mA LTD", SmuImLimitedAutoRanging.Clip((SmuImLimitedAutoRanging)SmuImRanging.Im10mALimitedAuto, SmuIsRange.Is1mA, limited).ToString());
-			// The candidate at index 0 of the given set is passed over.
-			Assert.Equal("100pA LTD", SmuImLimitedAutoRanging.Clip((SmuImLimitedAutoRanging)SmuImRanging.Im1uALimitedAuto, SmuIsRange.Is10pA, limited).ToString());
+			// The candidate at index 0 of the given set counts too.
+			Assert.Equal("10pA LTD", SmuImLimitedAutoRanging.Clip((SmuImLimitedAutoRanging)SmuImRanging.Im1uALimitedAuto, SmuIsRange.Is10pA, limited).ToString());
 
 			// Fixed: a smaller ranging is widened to cover the limit, a larger one is kept.
 			SmuImRangingSet fixedSet = SmuImFixedRanging.Set;
 			Assert.Equal("1mA FXD", SmuImFixedRanging.Clip((SmuImFixedRanging)SmuImRanging.Im10uAFixed, SmuIsRange.Is1mA, fixedSet).ToString());
 			Assert.Same(SmuImRanging.Im10mAFixed, SmuImFixedRanging.Clip((SmuImFixedRanging)SmuImRanging.Im10mAFixed, SmuIsRange.Is1mA, fixedSet));
+			Assert.Equal("10pA FXD", SmuImFixedRanging.Clip((SmuImFixedRanging)SmuImRanging.Im10pAFixed, SmuIsRange.Is10pA, fixedSet).ToString());
 		}
 
 		[Fact]
