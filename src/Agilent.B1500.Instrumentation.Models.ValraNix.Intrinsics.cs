@@ -737,7 +737,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
         /// <summary>
         /// Both ends default to program 101, so this runs a single program.
         /// </summary>
-        public Ru() : this(101, 101) { }
+        public Ru() : this(ProgramMemoryTraits.ProgramNumber.SystemArea.MinValue, ProgramMemoryTraits.ProgramNumber.SystemArea.MinValue) { }
 
         public Ru(int start, int stop)
         {
@@ -753,8 +753,8 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
         public Ru(ParameterList paramList)
             : base(paramList)
         {
-            this.start = 101;
-            this.stop = 255;
+            this.start = ProgramMemoryTraits.ProgramNumber.SystemArea.MinValue;
+            this.stop = ProgramMemoryTraits.ProgramNumber.SystemArea.MaxValue;
         }
 
         protected Ru(Ru x)
@@ -915,7 +915,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
             : base(paramList)
         {
             // A command built from a parameter list always targets program 101.
-            this.number = 101;
+            this.number = ProgramMemoryTraits.ProgramNumber.SystemArea.MinValue;
         }
 
         protected Scr(Scr x)
@@ -946,7 +946,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
         {
             // Numbers of 101 and above are sent explicitly; the 0 that Clip produces for anything
             // lower yields the bare command.
-            if (this.number >= 101)
+            if (this.number >= ProgramMemoryTraits.ProgramNumber.SystemArea.MinValue)
             {
                 return base.Assemble(
                     new VolatileCommandParameter(this.number));
@@ -963,7 +963,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
         /// </summary>
         private static int Clip(int number)
         {
-            if (number >= 101)
+            if (number >= ProgramMemoryTraits.ProgramNumber.SystemArea.MinValue)
             {
                 return ProgramMemoryTraits.ProgramNumber.SystemArea.Clip(number);
             }

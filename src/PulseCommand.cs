@@ -23,14 +23,14 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
         {
             channel = ValraNix.Intrinsics.Channel.Null;
             mode = SpguSimaltaneousSource.Pulse;
-            pulseBase = SpguPulseTraits.PulseTraits.CreateValue (0.0);
-            pulsePeak = SpguPulseTraits.PulseTraits.CreateValue (0.0);
-            delay     = SpguPulseTraits.DelayTraits .CreateValue (0.0);
-            width     = SpguPulseTraits.WidthTraits .CreateValue (1e-06);
-            leading   = SpguPulseTraits.TransitionTraits.CreateValue (1e-07);
-            trailing  = SpguPulseTraits.TransitionTraits.CreateValue (1e-07);
-            period    = SpguPulseTraits.PeriodTraits.CreateValue (2e-06);
-            pulseCount = 1;
+            pulseBase = SpguPulseTraits.PulseTraits.CreateValue (SpguPulseTraits.PulseTraits.DefaultValue);
+            pulsePeak = SpguPulseTraits.PulseTraits.CreateValue (SpguPulseTraits.PulseTraits.DefaultValue);
+            delay     = SpguPulseTraits.DelayTraits .CreateValue (SpguPulseTraits.DelayTraits.DefaultValue);
+            width     = SpguPulseTraits.WidthTraits .CreateValue (SpguPulseTraits.WidthTraits.DefaultValue);
+            leading   = SpguPulseTraits.TransitionTraits.CreateValue (SpguPulseTraits.TransitionTraits.DefaultValue);
+            trailing  = SpguPulseTraits.TransitionTraits.CreateValue (SpguPulseTraits.TransitionTraits.DefaultValue);
+            period    = SpguPulseTraits.PeriodTraits.CreateValue (SpguPulseTraits.PeriodTraits.DefaultValue);
+            pulseCount = SpguPulseTraits.CountTraits.DefaultValue;
         }
 
 		/// <summary>
@@ -95,13 +95,13 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 			get { return (IQualifiedDouble) this.pulseBase.Clone (); }
 			// Out-of-range levels are clipped to +/-40 V, not rejected; 55.0 becomes 40.0, and
 			// null becomes 0 V.
-			set { this.pulseBase = SpguPulseTraits.PulseTraits .CreateValue (value == null ? 0.0 : Clip (value.Value, -40.0, 40.0)); }
+			set { this.pulseBase = SpguPulseTraits.PulseTraits .CreateValue (value == null ? SpguPulseTraits.PulseTraits.DefaultValue : Clip (value.Value, SpguPulseTraits.PulseTraits.MinValue, SpguPulseTraits.PulseTraits.MaxValue)); }
 		}
 		
 		public double                     PulseBaseValue
 		{
 			get { return this.pulseBase.Value; }
-			set { this.pulseBase = SpguPulseTraits.PulseTraits .CreateValue (                          Clip (value,                  -40.0, 40.0)); }
+			set { this.pulseBase = SpguPulseTraits.PulseTraits .CreateValue (Clip (value, SpguPulseTraits.PulseTraits.MinValue, SpguPulseTraits.PulseTraits.MaxValue)); }
 		}
 		#endregion
 		#region Pulse Peak
@@ -109,13 +109,13 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 		public IQualifiedDouble           PulsePeak
 		{
 			get { return (IQualifiedDouble) this.pulsePeak.Clone (); }
-			set { this.pulsePeak = SpguPulseTraits.PulseTraits .CreateValue (value == null ? 0.0 : Clip (value.Value, -40.0, 40.0)); }
+			set { this.pulsePeak = SpguPulseTraits.PulseTraits .CreateValue (value == null ? SpguPulseTraits.PulseTraits.DefaultValue : Clip (value.Value, SpguPulseTraits.PulseTraits.MinValue, SpguPulseTraits.PulseTraits.MaxValue)); }
 		}
 		
 		public double                     PulsePeakValue
 		{
 			get { return this.pulsePeak.Value; }
-			set { this.pulsePeak = SpguPulseTraits.PulseTraits .CreateValue (                          Clip (value,                  -40.0, 40.0)); }
+			set { this.pulsePeak = SpguPulseTraits.PulseTraits .CreateValue (Clip (value, SpguPulseTraits.PulseTraits.MinValue, SpguPulseTraits.PulseTraits.MaxValue)); }
 		}
 		#endregion
 		#region Delay
@@ -123,13 +123,13 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 		public IQualifiedDouble           Delay
 		{
 			get { return (IQualifiedDouble) this.delay.Clone (); }
-			set { this.delay = SpguPulseTraits.DelayTraits .CreateValue (value == null ? 0.0 : Clip (value.Value, 0.0, 10.0)); }
+			set { this.delay = SpguPulseTraits.DelayTraits .CreateValue (value == null ? SpguPulseTraits.DelayTraits.DefaultValue : Clip (value.Value, SpguPulseTraits.DelayTraits.MinValue, SpguPulseTraits.DelayTraits.MaxValue)); }
 		}
 		
 		public double                     DelayValue
 		{
 			get { return this.delay.Value; }
-			set { this.delay = SpguPulseTraits.DelayTraits .CreateValue (                         Clip (value,                 0.0, 10.0)); }
+			set { this.delay = SpguPulseTraits.DelayTraits .CreateValue (Clip (value, SpguPulseTraits.DelayTraits.MinValue, SpguPulseTraits.DelayTraits.MaxValue)); }
 		}
 		#endregion
 		#region Width
@@ -138,13 +138,13 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 		{
 			get { return (IQualifiedDouble) this.width.Clone (); }
 			// Width is clipped to [1e-06, 9.99] s; null restores the constructor default.
-			set { this.width = SpguPulseTraits.WidthTraits .CreateValue (value == null ? 1e-06 : Clip (value.Value, 1e-06, 9.99)); }
+			set { this.width = SpguPulseTraits.WidthTraits .CreateValue (value == null ? SpguPulseTraits.WidthTraits.DefaultValue : Clip (value.Value, SpguPulseTraits.WidthTraits.MinValue, SpguPulseTraits.WidthTraits.MaxValue)); }
 		}
 		
 		public double                     WidthValue
 		{
 			get { return this.width.Value; }
-			set { this.width = SpguPulseTraits.WidthTraits .CreateValue (                                               Clip (value,                                   1e-06, 9.99)); }
+			set { this.width = SpguPulseTraits.WidthTraits .CreateValue (Clip (value, SpguPulseTraits.WidthTraits.MinValue, SpguPulseTraits.WidthTraits.MaxValue)); }
 		}
 		#endregion
 		#region Leading
@@ -154,13 +154,13 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 			get { return (IQualifiedDouble) this.leading.Clone (); }
 			// Leading and trailing transitions share the [1e-07, 0.01] s range and
 			// TransitionTraits.
-			set { this.leading = SpguPulseTraits.TransitionTraits .CreateValue (value == null ? 1e-07 : Clip (value.Value, 1e-07, 0.01)); }
+			set { this.leading = SpguPulseTraits.TransitionTraits .CreateValue (value == null ? SpguPulseTraits.TransitionTraits.DefaultValue : Clip (value.Value, SpguPulseTraits.TransitionTraits.MinValue, SpguPulseTraits.TransitionTraits.MaxValue)); }
 		}
 		
 		public double                     LeadingValue
 		{
 			get { return this.leading.Value; }
-			set { this.leading = SpguPulseTraits.TransitionTraits .CreateValue (                                               Clip (value,                                      1e-07, 0.01)); }
+			set { this.leading = SpguPulseTraits.TransitionTraits .CreateValue (Clip (value, SpguPulseTraits.TransitionTraits.MinValue, SpguPulseTraits.TransitionTraits.MaxValue)); }
 		}
 		#endregion
 		#region Trailing
@@ -168,13 +168,13 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 		public IQualifiedDouble           Trailing
 		{
 			get { return (IQualifiedDouble) this.trailing.Clone (); }
-			set { this.trailing = SpguPulseTraits.TransitionTraits .CreateValue (value == null ? 1e-07 : Clip (value.Value, 1e-07, 0.01)); }
+			set { this.trailing = SpguPulseTraits.TransitionTraits .CreateValue (value == null ? SpguPulseTraits.TransitionTraits.DefaultValue : Clip (value.Value, SpguPulseTraits.TransitionTraits.MinValue, SpguPulseTraits.TransitionTraits.MaxValue)); }
 		}
 		
 		public double                     TrailingValue
 		{
 			get { return this.trailing.Value; }
-			set { this.trailing = SpguPulseTraits.TransitionTraits .CreateValue (                                               Clip (value,                                      1e-07, 0.01)); }
+			set { this.trailing = SpguPulseTraits.TransitionTraits .CreateValue (Clip (value, SpguPulseTraits.TransitionTraits.MinValue, SpguPulseTraits.TransitionTraits.MaxValue)); }
 		}
 		#endregion
 		#region Period
@@ -184,13 +184,13 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 			get { return (IQualifiedDouble) this.period.Clone (); }
 			// Period is clipped independently of width, so width below period is not enforced
 			// here.
-			set { this.period = SpguPulseTraits.PeriodTraits .CreateValue (value == null ? 2e-06 : Clip (value.Value, 2e-06, 10.0)); }
+			set { this.period = SpguPulseTraits.PeriodTraits .CreateValue (value == null ? SpguPulseTraits.PeriodTraits.DefaultValue : Clip (value.Value, SpguPulseTraits.PeriodTraits.MinValue, SpguPulseTraits.PeriodTraits.MaxValue)); }
 		}
 		
 		public double                     PeriodValue
 		{
 			get { return this.period.Value; }
-			set { this.period = SpguPulseTraits.PeriodTraits .CreateValue (                                             Clip (value,                                    2e-06, 10.0)); }
+			set { this.period = SpguPulseTraits.PeriodTraits .CreateValue (Clip (value, SpguPulseTraits.PeriodTraits.MinValue, SpguPulseTraits.PeriodTraits.MaxValue)); }
 		}
 		#endregion
 		
@@ -200,8 +200,8 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 		{
 			// The getter writes back the clipped value, so a zero left by RelaxedPulseCount reads
 			// as 1 and is then stored as 1.
-			get { return this.pulseCount = Clip (this.pulseCount, 1, 65535); }
-			set { this.pulseCount = Clip (value, 1, 65535); }
+			get { return this.pulseCount = Clip (this.pulseCount, SpguPulseTraits.CountTraits.MinValue, SpguPulseTraits.CountTraits.MaxValue); }
+			set { this.pulseCount = Clip (value, SpguPulseTraits.CountTraits.MinValue, SpguPulseTraits.CountTraits.MaxValue); }
 		}
 
 		/// <summary>
@@ -211,7 +211,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 		public int                        RelaxedPulseCount
 		{
 			get { return this.pulseCount; }
-			set { this.pulseCount = Clip (value, 0, 65535); }
+			set { this.pulseCount = Clip (value, SpguPulseTraits.CountTraits.RelaxedMinValue, SpguPulseTraits.CountTraits.MaxValue); }
 		}
 		#endregion
 		#endregion

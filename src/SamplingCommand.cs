@@ -121,10 +121,9 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 		#region Constructors/Destructor
 		public SamplingCommand ()
         {
-            // Defaults match the traits' DefaultValue constants: 0 s hold, 0.002 s interval.
-            biasHoldTime = CreateBiasHoldTime (0.0);
-            interval     = CreateInterval     (0.002);
-            count        = 1;
+            biasHoldTime = CreateBiasHoldTime (BiasHoldTimeTraits.DefaultValue);
+            interval     = CreateInterval     (IntervalTraits.DefaultValue);
+            count        = CountTraits.DefaultValue;
 		}
 
 		protected SamplingCommand (SamplingCommand x)
@@ -142,7 +141,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 		public IQualifiedDouble           BiasHoldTime
 		{
 			get { return (IQualifiedDouble) this.biasHoldTime.Clone (); }
-			set { this.biasHoldTime = CreateBiasHoldTime (value == null ? 0.0 : Clip (value.Value, BiasHoldTimeTraits.MinValue, BiasHoldTimeTraits.MaxValue)) ; }
+			set { this.biasHoldTime = CreateBiasHoldTime (value == null ? BiasHoldTimeTraits.DefaultValue : Clip (value.Value, BiasHoldTimeTraits.MinValue, BiasHoldTimeTraits.MaxValue)) ; }
 		}
 		
 		public double                     BiasHoldTimeValue
@@ -157,9 +156,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 		public IQualifiedDouble           Interval
 		{
 			get { return (IQualifiedDouble) this.interval.Clone (); }
-			// Literal bounds here equal IntervalTraits.MinValue and MaxValue; keep both setters in
-			// step if the traits change.
-			set { this.interval = CreateInterval (value == null ? 0.002 : Clip (value.Value, 0.00006, 65.534)) ; }
+			set { this.interval = CreateInterval (value == null ? IntervalTraits.DefaultValue : Clip (value.Value, IntervalTraits.MinValue, IntervalTraits.MaxValue)) ; }
 		}
 		
 		public double                     IntervalValue

@@ -22,16 +22,16 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 			// so a fresh instance never fails channel validation.
 			this.channel = Channel.Null;
 			this.mode = SpguSource.Pulse;
-			this.pulseBase = SpguPulseTraits.PulseTraits.CreateValue(0);
-			this.pulsePeak = SpguPulseTraits.PulseTraits.CreateValue(0);
-			this.delay = SpguPulseTraits.DelayTraits.CreateValue(0);
+			this.pulseBase = SpguPulseTraits.PulseTraits.CreateValue(SpguPulseTraits.PulseTraits.DefaultValue);
+			this.pulsePeak = SpguPulseTraits.PulseTraits.CreateValue(SpguPulseTraits.PulseTraits.DefaultValue);
+			this.delay = SpguPulseTraits.DelayTraits.CreateValue(SpguPulseTraits.DelayTraits.DefaultValue);
 			// Defaults form a consistent pulse: 1 us width plus 0.1 us leading and trailing edges
 			// fits inside the 2 us period, which is also the period minimum.
-			this.width = SpguPulseTraits.WidthTraits.CreateValue(1E-6);
-			this.leading = SpguPulseTraits.TransitionTraits.CreateValue(1E-7);
-			this.trailing = SpguPulseTraits.TransitionTraits.CreateValue(1E-7);
-			this.period = SpguPulseTraits.PeriodTraits.CreateValue(2E-6);
-			this.pulseCount = 1;
+			this.width = SpguPulseTraits.WidthTraits.CreateValue(SpguPulseTraits.WidthTraits.DefaultValue);
+			this.leading = SpguPulseTraits.TransitionTraits.CreateValue(SpguPulseTraits.TransitionTraits.DefaultValue);
+			this.trailing = SpguPulseTraits.TransitionTraits.CreateValue(SpguPulseTraits.TransitionTraits.DefaultValue);
+			this.period = SpguPulseTraits.PeriodTraits.CreateValue(SpguPulseTraits.PeriodTraits.DefaultValue);
+			this.pulseCount = SpguPulseTraits.CountTraits.DefaultValue;
 		}
 		/// <summary>
 		/// Copy constructor
@@ -113,7 +113,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 			{
 				// A null amplitude means 0 V, the same as the constructor default; other values
 				// are clipped to the range -40 V to +40 V.
-				double clippedValue = value == null ? 0 :
+				double clippedValue = value == null ? SpguPulseTraits.PulseTraits.DefaultValue :
 					Spg.Clip(value.Value,
 						SpguPulseTraits.PulseTraits.MinValue, SpguPulseTraits.PulseTraits.MaxValue);
 				// CreateValue applies the range-dependent resolution: 4 mV up to 20 V and 8 mV up
@@ -145,7 +145,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 			get { return (IQualifiedDouble)this.pulsePeak.Clone(); }
 			set 
 			{
-				double clippedValue = value == null ? 0 :
+				double clippedValue = value == null ? SpguPulseTraits.PulseTraits.DefaultValue :
 					Spg.Clip(value.Value,
 						SpguPulseTraits.PulseTraits.MinValue, SpguPulseTraits.PulseTraits.MaxValue);
 				this.pulsePeak = SpguPulseTraits.PulseTraits.CreateValue(clippedValue); 
@@ -175,7 +175,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 			get { return (IQualifiedDouble)this.delay.Clone(); }
 			set 
 			{
-				double clippedValue = value == null ? 0 :
+				double clippedValue = value == null ? SpguPulseTraits.DelayTraits.DefaultValue :
 					Spg.Clip(value.Value,
 						SpguPulseTraits.DelayTraits.MinValue, SpguPulseTraits.DelayTraits.MaxValue);
 				this.delay = SpguPulseTraits.DelayTraits.CreateValue(clippedValue); 

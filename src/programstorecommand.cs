@@ -20,7 +20,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 		/// <summary>
 		/// Defaults to program number 101.
 		/// </summary>
-		public ProgramStoreCommand() : this(101)
+		public ProgramStoreCommand() : this(ProgramMemoryTraits.ProgramNumber.SystemArea.MinValue)
 		{
 		}
 		public ProgramStoreCommand(int number)
@@ -31,7 +31,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 		/// This path sets number to 101 directly, without clipping.
 		/// </summary>
 		public ProgramStoreCommand(ParameterList paramList) : base(paramList)
-		{ number = 101; }
+		{ number = ProgramMemoryTraits.ProgramNumber.SystemArea.MinValue; }
 		protected ProgramStoreCommand(ProgramStoreCommand x) : base(x) {number = x.number;}
 		#endregion
 		#region Operation
