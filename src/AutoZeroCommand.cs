@@ -51,9 +51,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 		protected override string Compose()
 		{
 			// The only parameter sent with AZ is the offset cancel switch.
-			IAsciiCommandParameter[] parms = new IAsciiCommandParameter[] { offsetCancel };
-
-			return Assemble(parms);
+			return Assemble(offsetCancel);
 		}
 	}
 }

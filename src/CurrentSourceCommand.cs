@@ -123,7 +123,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics {
 
         protected override string Compose() {
             // All five parameters are always sent, in this order.
-            return Assemble(this.channel, this.ranging, new VolatileCommandParameter((double)this.source), new VolatileCommandParameter((double)this.compliance), this.compliancePolarity);
+            return Assemble(this.channel, this.ranging, new VolatileCommandParameter(this.source), new VolatileCommandParameter(this.compliance), this.compliancePolarity);
         }
 
         #endregion

@@ -87,7 +87,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics {
 
     public class LowStateSwitchSet : MbrDescriptorSet, Agilent.B1500.Instrumentation.Models.Spa.Intrinsics.ServiceInterface.ILowStateSwitchSet {
         public LowStateSwitchSet(params LowStateSwitch[] switches) 
-            : base((IDescriptor[])switches) {
+            : base(switches) {
         }
         Agilent.B1500.Instrumentation.Models.Spa.Intrinsics.ServiceInterface.ILowStateSwitch Agilent.B1500.Instrumentation.Models.Spa.Intrinsics.ServiceInterface.ILowStateSwitchSet.this[int index] {
             get { return this[index]; }

@@ -137,7 +137,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics {
         }
 
         /// <summary>
-        /// Not used by any subclass shown; it accepts zero or one channel.
+        /// Not used by any subclass; it accepts zero or one channel.
         /// </summary>
         protected static ChannelCollectionCore AssertZeroOrOne(ChannelCollectionCore value) {
             if (value == null) {

@@ -51,9 +51,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
 		protected override string Compose()
 		{
 			// The slot is the single parameter sent with CA.
-			IAsciiCommandParameter[] parms = new IAsciiCommandParameter[] { slot };
-
-			return Assemble(parms);
+			return Assemble(slot);
 		}
 	}
 }

@@ -242,7 +242,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
             // The ranging-mode field is positional and follows power compliance. A NaN power
             // compliance is therefore written as 0 to keep the field present.
             if (rangingMode != SweepRangingModes.Fixed)
-                return Assemble(new IAsciiCommandParameter[] { channel, mode, ranging, new VolatileCommandParameter(start), new VolatileCommandParameter(stop), new VolatileCommandParameter(step), new VolatileCommandParameter(compliance), new VolatileCommandParameter((Double.IsNaN(powerCompliance) ? (double)0 : powerCompliance)), new VolatileCommandParameter((int)rangingMode) });
+                return Assemble(new IAsciiCommandParameter[] { channel, mode, ranging, new VolatileCommandParameter(start), new VolatileCommandParameter(stop), new VolatileCommandParameter(step), new VolatileCommandParameter(compliance), new VolatileCommandParameter((Double.IsNaN(powerCompliance) ? 0d : powerCompliance)), new VolatileCommandParameter((int)rangingMode) });
             // Zero or NaN power compliance is omitted, leaving seven parameters.
             if (Double.IsNaN(powerCompliance) == false && powerCompliance != 0)
                 return Assemble(new IAsciiCommandParameter[] { channel, mode, ranging, new VolatileCommandParameter(start), new VolatileCommandParameter(stop), new VolatileCommandParameter(step), new VolatileCommandParameter(compliance), new VolatileCommandParameter(powerCompliance) });

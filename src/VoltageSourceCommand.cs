@@ -128,10 +128,10 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics {
             // VSU and SPGU channels get only channel, range and source; compliance and polarity
             // are left out.
             if (this.channel is VsuChannel || channel is SpguChannel) {
-                return Assemble(this.channel, this.ranging, new VolatileCommandParameter((double)this.source));
+                return Assemble(this.channel, this.ranging, new VolatileCommandParameter(this.source));
             }
             // SMU and null channels get all five parameters.
-            return Assemble(this.channel, this.ranging, new VolatileCommandParameter((double)this.source), new VolatileCommandParameter((double)this.compliance), this.compliancePolarity);
+            return Assemble(this.channel, this.ranging, new VolatileCommandParameter(this.source), new VolatileCommandParameter(this.compliance), this.compliancePolarity);
         }
 
         #endregion

@@ -36,7 +36,7 @@ namespace Agilent.B1500.Instrumentation.Models.ValraNix.Intrinsics
          stop = 0d;
          step = 1;
          compliance = DefaultCompliance;
-         powerCompliance = 0E+0d;
+         powerCompliance = 0d;
          rangingMode = SweepRangingModes.Fixed;
       }
 
